@@ -45,7 +45,10 @@ namespace OddsComp {
 		/// </summary>
 		public void Disconnect()
 		{
-
+			if (JVLink != null)
+			{
+				JVLink.JVClose();
+			}
 		}
 		/// <summary>
 		/// レースプログラムを取得します。
