@@ -16,6 +16,13 @@ namespace OddsComp {
 		}
 
 		/// <summary>
+		/// 1枠から8枠の色
+		/// </summary>
+		private static readonly Color[] WakuColors = {
+			Color.White, Color.Black, Color.Red, Color.Blue, Color.Yellow, Color.Green, Color.Orange, Color.Pink
+		};
+
+		/// <summary>
 		/// 枠番の色と、その上の文字色を返します。
 		/// </summary>
 		/// <param name="wakuban">枠番</param>
@@ -23,39 +30,12 @@ namespace OddsComp {
 		/// <param name="fontColor">文字色</param>
 		public static void GetWakuColor(int wakuban, out Color wakuColor, out Color fontColor)
 		{
-			fontColor = Color.White;
-			switch (wakuban)
-			{
-				case 2:
-					wakuColor = Color.Black;
-					break;
-				case 3:
-					wakuColor = Color.Red;
-					break;
-				case 4:
-					wakuColor = Color.Blue;
-					break;
-				case 5:
-					wakuColor = Color.Yellow;
-					fontColor = Color.Black;
-					break;
-				case 6:
-					wakuColor = Color.Green;
-					break;
-				case 7:
-					wakuColor = Color.Orange;
-					fontColor = Color.Black;
-					break;
-				case 8:
-					wakuColor = Color.Pink;
-					fontColor = Color.Black;
-					break;
-				default:
-					// 1枠(白)
-					wakuColor = Color.White;
-					fontColor = Color.Black;
-					break;
-			}
+			// 枠番がない場合は白
+			wakuColor = (1 <= wakuban && wakuban <= 8) ? WakuColors[wakuban - 1] : Color.White;
+			// 濃い色の枠は白文字
+			bool dark = wakuColor == Color.Black || wakuColor == Color.Red
+				|| wakuColor == Color.Blue || wakuColor == Color.Green;
+			fontColor = dark ? Color.White : Color.Black;
 		}
 	}
 }
