@@ -49,29 +49,35 @@ namespace OddsComp {
 			}
 
 			// 検索数：0(検索件数なしの為、処理は行われない)
-			if (iReadCount > 0)
+			// A record that fails to parse, or a repeated race ID, still closes the read.
+			try
 			{
-				// 以下を件数分ループ
-				string buff;
-				// Only records starting with RA2 or RA7 become races; everything else is read and
-				// skipped.
-				while ((buff = axJVLinkWrapper.JVReadLine()) != null)
+				if (iReadCount > 0)
 				{
-					// レース詳細(RA2・RA7)
-					string recordSpec = buff.Substring(0, 3);
-					if (recordSpec == "RA2"
-					 || recordSpec == "RA7")
+					// 以下を件数分ループ
+					string buff;
+					// Only records starting with RA2 or RA7 become races; everything else is read and
+					// skipped.
+					while ((buff = axJVLinkWrapper.JVReadLine()) != null)
 					{
-						Race race = new Race(buff);
-						Add(race);
+						// レース詳細(RA2・RA7)
+						string recordSpec = buff.Substring(0, 3);
+						if (recordSpec == "RA2"
+						 || recordSpec == "RA7")
+						{
+							Race race = new Race(buff);
+							Add(race);
+						}
 					}
+					// Races stays null when JVOpen reports nothing to read, so callers must allow for
+					// that.
+					Races = m_RaceDic.Values.ToArray();
 				}
-				// Races stays null when JVOpen reports nothing to read, so callers must allow for
-				// that.
-				Races = m_RaceDic.Values.ToArray();
 			}
-
-			ret = axJVLinkWrapper.JVClose();
+			finally
+			{
+				ret = axJVLinkWrapper.JVClose();
+			}
 			// A failing JVClose is raised as an exception too.
 			if (ret != 0)
 			{
@@ -90,8 +96,8 @@ namespace OddsComp {
 		/// <param name="race">レースエンティティ</param>
 		private void Add(Race race)
 		{
-			// Race IDs must be unique. A repeat throws here and leaves GetRaces before JVClose is
-			// called.
+			// Race IDs must be unique. A repeat throws here and ends GetRaces, which still closes the
+			// read.
 			m_RaceDic.Add(race.ID, race);
 			if(!RaceDates.ContainsKey(race.DateID))
 			{

@@ -25,6 +25,12 @@ namespace OddsComp
 
         public void Clear()
         {
+            // Disposing a child also takes it out of Controls.
+            for (var i = this.Controls.Count - 1; i >= 0; i--)
+            {
+                this.Controls[i].Dispose();
+            }
+
             this.Controls.Clear();
         }
 
@@ -42,7 +48,7 @@ namespace OddsComp
 
             // Clearing first means the header and panels from an earlier race never mix with the
             // new ones.
-            this.Controls.Clear();
+            this.Clear();
             // The horse list is loaded here, so it must run before race.UmaList is iterated below.
             race.GetUmaListFromJVLink();
 

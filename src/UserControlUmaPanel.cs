@@ -83,13 +83,17 @@ namespace OddsComp
             var outerRect = new Rectangle(13, 2, 24, 22);
             var innerRect = new Rectangle(15, 2, 24, 22);
 
-            e.Graphics.FillRectangle(new SolidBrush(wakuColor), outerRect);
+            var brush = new SolidBrush(wakuColor);
+            e.Graphics.FillRectangle(brush, outerRect);
             e.Graphics.DrawRectangle(pen, outerRect);
 
             var font = new Font("MS Gothic", 10, FontStyle.Bold);
             var flags = TextFormatFlags.Default;
             flags = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter;
             TextRenderer.DrawText(e.Graphics, this.Uma.Umaban.ToString(), font, innerRect, fontColor, flags);
+            pen.Dispose();
+            brush.Dispose();
+            font.Dispose();
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ namespace OddsComp.Tests
     using System;
     using System.IO;
     using System.Linq;
+    using System.Text;
     using Xunit;
 
     public class JVLinkTests
@@ -24,6 +25,29 @@ namespace OddsComp.Tests
             Assert.Equal("東京11R  師走ステークス (G3) サラ系3歳以上 オープン 芝2000m ［別定］ 15:25", race.NameForRaceView);
             Assert.Equal("サラ系2歳 未勝利 ダ1600m", tokyo.Single(r => r.No == 1).NameForRacePanel);
             Assert.Equal("阪神 1R  サラ系2歳 新馬 芝1600m ［馬齢］ 10:10", program.RaceDates["20201227"].RaceCourses["阪神"].Races.Single(r => r.No == 1).NameForRaceView);
+        }
+
+        [Fact]
+        public void RaceProgramClosesTheReadWhenARaceRepeats()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var sjis = Encoding.GetEncoding("shift_jis");
+            var lines = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "jvdata", "RACE.txt"), sjis);
+            File.WriteAllLines(Path.Combine(folder, "RACE.txt"), lines.Concat(lines.Take(1)), sjis);
+            Environment.SetEnvironmentVariable("JVLINK_DATA", folder);
+            try
+            {
+                var jvLink = new AxJVDTLabLib.AxJVLink();
+                JRA.GetInstance().Connect(jvLink);
+                Assert.Throws<ArgumentException>(() => JRA.GetInstance().GetRaceProgram());
+                string buff, fileName;
+                int size;
+                Assert.Equal(-203, jvLink.JVRead(out buff, out size, out fileName));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("JVLINK_DATA", null);
+            }
         }
 
         [Fact]

@@ -61,7 +61,9 @@ namespace OddsComp.Tests
                 Assert.Equal(new[] { "01", "02", "03", "04", "05", "06" }, list.GetCheckedNumbers1());
 
                 // 流し shows the list again with a second column, which its own check box ticks.
+                var shown = list.Controls.Cast<Control>().ToArray();
                 Feed.Find<RadioButton>(form, "rdoNagasi").Checked = true;
+                Assert.All(shown, c => Assert.True(c.IsDisposed));
                 Feed.Find<CheckBox>(list.Controls.OfType<UserControlUmaHeader>().Single(), "checkBox2").Checked = true;
                 Assert.Empty(list.GetCheckedNumbers1());
                 Assert.Equal(6, list.GetCheckedNumbers2().Length);
