@@ -231,7 +231,7 @@ namespace OddsComp {
 		/// <summary>
 		/// JVLinkから出馬表情報(馬体重、オッズ)を更新します。
 		/// </summary>
-		public void UnpdateUmaInfoFromJVLink()
+		public void UpdateUmaInfoFromJVLink()
 		{
 			// UmaList is kept as it is; only the horses already in it get new weights and odds.
 			UpdateWH();

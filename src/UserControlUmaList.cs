@@ -80,7 +80,7 @@ namespace OddsComp
         {
             if (this.m_CurrentRace != null)
             {
-                this.m_CurrentRace.UnpdateUmaInfoFromJVLink();
+                this.m_CurrentRace.UpdateUmaInfoFromJVLink();
                 this.Refresh();
             }
         }
