@@ -58,8 +58,7 @@ namespace OddsComp {
 		{
 			// The RaceProgram constructor reads from JVLink at once, so Connect must have
 			// succeeded before this call.
-			RaceProgram racep = new RaceProgram();
-			return racep;
+			return new RaceProgram();
 		}
 	}
 }

@@ -128,8 +128,7 @@ namespace OddsComp {
 				}
 				else
 				{
-					string grade = (Grade != "" ? Grade : "");
-					ret = m_Ryakusyo6 + " " + grade + " " + TrackRyakusyo + Kyori.ToString() + "m";
+					ret = m_Ryakusyo6 + " " + Grade + " " + TrackRyakusyo + Kyori.ToString() + "m";
 				}
 				return ret;
 			}
@@ -245,13 +244,12 @@ namespace OddsComp {
 		private bool GetUmaInfo()
 		{
 			var axJVLinkWrapper = JRA.GetInstance().JVLink;
-			var raceId = ID;
 			// Cleared up front, so after a failure the list is empty rather than stale.
 			UmaList.Clear();
 			try
 			{
 				// 競走馬出力
-				int ret = axJVLinkWrapper.JVRTOpen("0B15", raceId);
+				int ret = axJVLinkWrapper.JVRTOpen("0B15", ID);
 				if (ret != 0)
 				{
 					throw new OddsCompException("JVRTOpenエラー(0B15)：" + ret);
@@ -283,7 +281,7 @@ namespace OddsComp {
 			finally
 			{
 				// JVClose runs on every path, including after a failed JVRTOpen.
-				int closeRet = axJVLinkWrapper.JVClose();
+				axJVLinkWrapper.JVClose();
 			}
 			return true;
 		}
@@ -577,7 +575,7 @@ namespace OddsComp {
 			}
 			finally
 			{
-				int ret = axJVLinkWrapper.JVClose();
+				axJVLinkWrapper.JVClose();
 			}
 		}
 
@@ -587,10 +585,9 @@ namespace OddsComp {
 		public void UpdateUmaren()
 		{
 			// 取得したオッズ組合せのリストをクリア
-			var umarenOdds = UmarenOdds;
 			// Cleared before fetching, so a failed fetch leaves no quinella odds rather than stale
 			// ones.
-			umarenOdds.Clear();
+			UmarenOdds.Clear();
 			var axJVLinkWrapper = JRA.GetInstance().JVLink;
 			try
 			{
@@ -601,7 +598,6 @@ namespace OddsComp {
 				}
 				string buff;
 				while ((buff = axJVLinkWrapper.JVReadLine()) != null)
-
 				{
 					if (buff.Substring(0, 2) == "O2")
 					{
@@ -616,7 +612,7 @@ namespace OddsComp {
 								try
 								{
 									var oddsPair = new OddsPair(oddsInfo.Kumi, oddsInfo.Odds);
-									umarenOdds.Add(oddsPair);
+									UmarenOdds.Add(oddsPair);
 								}
 								catch (Exception ex)
 								{
@@ -643,8 +639,7 @@ namespace OddsComp {
 		public void UpdateUmatan()
 		{
 			// 取得したオッズ組合せのリストをクリア
-			var umatanOdds = UmatanOdds;
-			umatanOdds.Clear();
+			UmatanOdds.Clear();
 			var axJVLinkWrapper = JRA.GetInstance().JVLink;
 			try
 			{
@@ -655,7 +650,6 @@ namespace OddsComp {
 				}
 				string buff;
 				while ((buff = axJVLinkWrapper.JVReadLine()) != null)
-
 				{
 					if (buff.Substring(0, 2) == "O4")
 					{
@@ -667,7 +661,7 @@ namespace OddsComp {
 								try
 								{
 									var oddsPair = new OddsPair(oddsInfo.Kumi, oddsInfo.Odds);
-									umatanOdds.Add(oddsPair);
+									UmatanOdds.Add(oddsPair);
 								}
 								catch (Exception ex)
 								{
@@ -694,8 +688,7 @@ namespace OddsComp {
 		public void UpdateSanrenpuku()
 		{
 			// 取得したオッズ組合せのリストをクリア
-			var sanrenpukuOdds = SanrenpukuOdds;
-			sanrenpukuOdds.Clear();
+			SanrenpukuOdds.Clear();
 			var axJVLinkWrapper = JRA.GetInstance().JVLink;
 			try
 			{
@@ -718,7 +711,7 @@ namespace OddsComp {
 								try
 								{
 									var oddsPair = new OddsPair(oddsInfo.Kumi, oddsInfo.Odds);
-									sanrenpukuOdds.Add(oddsPair);
+									SanrenpukuOdds.Add(oddsPair);
 								}
 								catch (Exception ex)
 								{
@@ -745,8 +738,7 @@ namespace OddsComp {
 		public void UpdateSanrentan()
 		{
 			// 取得したオッズ組合せのリストをクリア
-			var sanrentanOdds = SanrentanOdds;
-			sanrentanOdds.Clear();
+			SanrentanOdds.Clear();
 			var axJVLinkWrapper = JRA.GetInstance().JVLink;
 			try
 			{
@@ -768,7 +760,7 @@ namespace OddsComp {
 								try
 								{
 									var oddsPair = new OddsPair(oddsInfo.Kumi, oddsInfo.Odds);
-									sanrentanOdds.Add(oddsPair);
+									SanrentanOdds.Add(oddsPair);
 								}
 								catch (Exception ex)
 								{

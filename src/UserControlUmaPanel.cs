@@ -88,8 +88,7 @@ namespace OddsComp
             e.Graphics.DrawRectangle(pen, outerRect);
 
             var font = new Font("MS Gothic", 10, FontStyle.Bold);
-            var flags = TextFormatFlags.Default;
-            flags = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter;
+            var flags = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter;
             TextRenderer.DrawText(e.Graphics, this.Uma.Umaban.ToString(), font, innerRect, fontColor, flags);
             pen.Dispose();
             brush.Dispose();
