@@ -34,20 +34,20 @@ class CodeConverter
                 if (match.Success)
                 {
                     string code = match.Groups[1].Value;
-                    string ajustedCode = match.Groups[2].Value;
-                    string[] values = match.Groups[3].Value.Split(new char[] { ',' });
+                    string value = match.Groups[2].Value;
+                    string[] columns = match.Groups[3].Value.Split(new char[] { ',' });
 
                     // Two-level insert: a repeated code merges into its existing inner table, but
                     // a repeated value within one code throws and stops the read.
                     if (false == m_CodeDic.ContainsKey(code))
                     {
                         Dictionary<string, string[]> codeValueDic = new Dictionary<string, string[]>();
-                        codeValueDic.Add(ajustedCode, values);
+                        codeValueDic.Add(value, columns);
                         m_CodeDic.Add(code, codeValueDic);
                     }
-                    else if (false == m_CodeDic[code].ContainsKey(ajustedCode))
+                    else if (false == m_CodeDic[code].ContainsKey(value))
                     {
-                        m_CodeDic[code].Add(ajustedCode, values);
+                        m_CodeDic[code].Add(value, columns);
                     }
                     else
                     {
@@ -77,15 +77,15 @@ class CodeConverter
     {
         foreach (string code in m_CodeDic.Keys)
         {
-            foreach (string ajustedCode in m_CodeDic[code].Keys)
+            foreach (string value in m_CodeDic[code].Keys)
             {
-                Console.Write(code + "," + ajustedCode + ",");
+                Console.Write(code + "," + value + ",");
 
                 // Each column is written with a trailing comma, so the printed line ends in a
                 // comma.
-                foreach (string value in m_CodeDic[code][ajustedCode])
+                foreach (string column in m_CodeDic[code][value])
                 {
-                    Console.Write(value + ",");
+                    Console.Write(column + ",");
                 }
 
                 Console.WriteLine();

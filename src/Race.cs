@@ -313,13 +313,13 @@ namespace OddsComp {
 						// TryParse are skipped.
 						for (int i = 0; i < 18; i++)
 						{
-							var kumiInfo = wh.BataijyuInfo[i];
+							var bataijyuInfo = wh.BataijyuInfo[i];
 							foreach (Uma uma in UmaList)
 							{
 								int umaban;
-								if (int.TryParse(kumiInfo.Umaban, out umaban) && uma.Umaban == umaban)
+								if (int.TryParse(bataijyuInfo.Umaban, out umaban) && uma.Umaban == umaban)
 								{
-									uma.SetBataijyu(kumiInfo);
+									uma.SetBataijyu(bataijyuInfo);
 									break;
 								}
 							}

@@ -98,11 +98,11 @@ namespace OddsComp
             {
                 if (item is UserControlUmaPanel)
                 {
-                    var uma = (UserControlUmaPanel)item;
+                    var umaPanel = (UserControlUmaPanel)item;
 
-                    if (uma.Check1)
+                    if (umaPanel.Check1)
                     {
-                        numList.Add(uma.Uma.Umaban.ToString("D2"));
+                        numList.Add(umaPanel.Uma.Umaban.ToString("D2"));
                     }
                 }
             }
@@ -123,11 +123,11 @@ namespace OddsComp
             {
                 if (item is UserControlUmaPanel)
                 {
-                    var uma = (UserControlUmaPanel)item;
+                    var umaPanel = (UserControlUmaPanel)item;
 
-                    if (uma.Check2)
+                    if (umaPanel.Check2)
                     {
-                        numList.Add(uma.Uma.Umaban.ToString("D2"));
+                        numList.Add(umaPanel.Uma.Umaban.ToString("D2"));
                     }
                 }
             }
@@ -228,10 +228,10 @@ namespace OddsComp
         {
             var y = this.m_UmaHeader.Height;
 
-            foreach (var uma in list)
+            foreach (var umaPanel in list)
             {
-                uma.Top = y;
-                y += uma.Height;
+                umaPanel.Top = y;
+                y += umaPanel.Height;
             }
         }
 
